@@ -32,8 +32,8 @@ namespace PictureMetaTest
                         continue;
                     }
 
-                    // ASCII strings carry a trailing null byte, which is printed as well.
-                    Console.WriteLine( asciiEncoding.GetString( propertyItem.Value ) );
+                    // ASCII strings carry a trailing null byte, which is dropped before printing.
+                    Console.WriteLine( asciiEncoding.GetString( propertyItem.Value ).TrimEnd( '\0' ) );
                 }
             }
             else
