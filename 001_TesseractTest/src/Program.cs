@@ -16,7 +16,7 @@ namespace TesseractTest
             TesseractProcessor _oTesseractProcessor = new TesseractProcessor();
             // The data path is built from the folder of this program's assembly, not the working
             // directory, so launching from elsewhere still finds the file.
-            string _sTessDataPath = Path.Combine(Path.GetDirectoryName(Assembly.GetAssembly(typeof(Program)).Location), "fra.traineddata");
+            string _sTessDataPath = Path.GetDirectoryName(Assembly.GetAssembly(typeof(Program)).Location);
 
             // Recognition only runs when Init succeeds; otherwise the error message is printed
             // instead.

@@ -1,7 +1,6 @@
 // Stand-in for the OCR.TesseractWrapper library, which no package registry serves: it hands the
 // work on to Debian's libtesseract5 through its C API, and reads pictures with leptonica.
 using System;
-using System.IO;
 using System.Runtime.InteropServices;
 
 namespace OCR.TesseractWrapper
@@ -24,10 +23,10 @@ namespace OCR.TesseractWrapper
             TessBaseAPIDelete(_pHandle);
         }
 
-        // dataPath names the data file itself; Tesseract wants the folder that holds it.
+        // dataPath is the folder that holds the language data file.
         public bool Init(string dataPath, string lang, int mode)
         {
-            return TessBaseAPIInit2(_pHandle, Path.GetDirectoryName(dataPath), lang, mode) == 0;
+            return TessBaseAPIInit2(_pHandle, dataPath, lang, mode) == 0;
         }
 
         public string Recognize(string imagePath)
